@@ -1,0 +1,3 @@
+namespace DevExpress.XtraSpellChecker {
+	public delegate bool GetStopStatus();
+}
