@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace DevExpress.XtraSpellChecker.Algorithms {
 	public static class Algorithms {
 		public static void QuickSort<T>(List<T> items, int left, int right, IComparer<T> comparer) {
-			do {
+			while (left < right) {
 				int i = left;
 				int j = right;
 				// Midpoint written as i + half the span, so large indices cannot overflow as (i +
@@ -47,7 +47,7 @@ namespace DevExpress.XtraSpellChecker.Algorithms {
 						QuickSort<T>(items, i, right, comparer);
 					right = j;
 				}
-			} while (left < right);
+			}
 		}
 
 		static void SwapIfGreaterWithItems<T>(List<T> items, IComparer<T> comparer, int a, int b) {
@@ -60,7 +60,7 @@ namespace DevExpress.XtraSpellChecker.Algorithms {
 		}
 
 		/// <summary>
-		/// An empty list passes right = -1, so the loop runs once and changes nothing.
+		/// An empty list passes right = -1, so the loop does not run and the list is left as it is.
 		/// </summary>
 		public static void QuickSort<T>(List<T> items, IComparer<T> comparer) {
 			QuickSort<T>(items, 0, items.Count - 1, comparer);
