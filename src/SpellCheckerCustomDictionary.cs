@@ -7,6 +7,7 @@ namespace DevExpress.XtraSpellChecker {
 		readonly CultureInfo culture;
 		readonly char[] alphabetChars;
 		readonly List<string> words = new List<string>();
+		readonly HashSet<string> wordSet = new HashSet<string>();
 		readonly Dictionary<Metaphone, List<int>> doubleMetaphoneIndexes = new Dictionary<Metaphone, List<int>>();
 		readonly DoubleMetaphoneAlgorithm doubleMetaphoneAlgorithm = new DoubleMetaphoneAlgorithm();
 		public SpellCheckerCustomDictionary(CultureInfo culture, char[] alphabetChars) {
@@ -17,7 +18,7 @@ namespace DevExpress.XtraSpellChecker {
 		public char[] AlphabetChars { get { return alphabetChars; } }
 		public Dictionary<Metaphone, List<int>> DoubleMetaphoneIndexes { get { return doubleMetaphoneIndexes; } }
 		public bool FindWord(string word) {
-			return words.Contains(word);
+			return wordSet.Contains(word);
 		}
 		public string GetWordByIndex(int index) {
 			return words[index];
@@ -26,7 +27,7 @@ namespace DevExpress.XtraSpellChecker {
 		/// Adds a word once and indexes it under its primary sound-alike code.
 		/// </summary>
 		public void AddWord(string word) {
-			if (FindWord(word))
+			if (!wordSet.Add(word))
 				return;
 			Metaphone primary, secondary;
 			doubleMetaphoneAlgorithm.DoubleMetaphone(word, out primary, out secondary, culture);
