@@ -67,8 +67,7 @@ namespace DevExpress.XtraSpellChecker.Algorithms {
 		}
 
 		public static void QuickSort<T>(List<T> items, int left, int right, Comparison<T> comparison) {
-			IComparer<T> comparer = new FunctorComparer<T>(comparison);
-			QuickSort<T>(items, left, right, comparer);
+			QuickSort<T>(items, left, right, new FunctorComparer<T>(comparison));
 		}
 
 		public static void QuickSort<T>(List<T> items, Comparison<T> comparison) {

@@ -80,13 +80,12 @@ namespace DevExpress.XtraSpellChecker.Native {
 				if (dictionary.Culture.Equals(Culture)) {
 					IDoubleMetaphoneIndexesProvider provider = dictionary as IDoubleMetaphoneIndexesProvider;
 					if (provider != null) {
-						List<int> indexes = null;
+						List<int> indexes;
 						// Only the primary code is looked up; the secondary one is computed but
 						// not used here.
 						if (provider.DoubleMetaphoneIndexes.TryGetValue(primary, out indexes)) {
 							for (int i = indexes.Count - 1; i >= 0; i--) {
-								int wordIndex = indexes[i];
-								string wordByIndex = provider.GetWordByIndex(wordIndex);
+								string wordByIndex = provider.GetWordByIndex(indexes[i]);
 								// Skips words already suggested and empty entries.
 								if (!suggestions.Contains(wordByIndex) && String.Compare(wordByIndex, string.Empty) > 0) {
 									int distance = LevenshteinAlgorithm.CalcDistance(word, wordByIndex, Culture);
