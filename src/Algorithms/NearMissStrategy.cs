@@ -18,10 +18,10 @@ namespace DevExpress.XtraSpellChecker.Algorithms {
 			foreach (OperationBase operation in operations) {
 				if (watch.ElapsedMilliseconds > timeOut)
 					break;
-				foreach (string candidat in operation.Execute(word)) {
-					int candidatDistance = LevenshteinAlgorithm.CalcDistance(word, candidat, dictionary.Culture);
-					if (candidatDistance <= distance && !suggestions.Contains(candidat))
-						suggestions.Add(new SuggestionBase(candidat, candidatDistance, IndistinctComparer.Compare(word, candidat)));
+				foreach (string candidate in operation.Execute(word)) {
+					int candidateDistance = LevenshteinAlgorithm.CalcDistance(word, candidate, dictionary.Culture);
+					if (candidateDistance <= distance && !suggestions.Contains(candidate))
+						suggestions.Add(new SuggestionBase(candidate, candidateDistance, IndistinctComparer.Compare(word, candidate)));
 				}
 			}
 			return suggestions;

@@ -14,11 +14,11 @@ namespace DevExpress.XtraSpellChecker.Algorithms {
 		public List<string> Execute(string word) {
 			List<string> result = new List<string>();
 			for (int position = 0; position <= word.Length; position++) {
-				string[] candidats = GenerateCandidats(word, position);
-				if (candidats != null)
-					foreach (string candidat in candidats)
-						if (dictionary.FindWord(candidat))
-							result.Add(candidat);
+				string[] candidates = GenerateCandidats(word, position);
+				if (candidates != null)
+					foreach (string candidate in candidates)
+						if (dictionary.FindWord(candidate))
+							result.Add(candidate);
 			}
 			return result;
 		}
